@@ -1,0 +1,6 @@
+using elrira.UnityUtils.Core;
+
+namespace LegacyOfSinRefactor
+{
+    public class HeroSlotMB : CachedMB { }
+}
